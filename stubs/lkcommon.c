@@ -117,7 +117,6 @@ int send_command(FILE *f)
 
 static void new_image(struct image *img, int width, int height)
 {
-	img->width = width;
 	img->height = height;
 	img->stride = (width + 7) / 8;
 	img->bits = calloc(img->stride, height);

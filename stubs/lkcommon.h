@@ -7,7 +7,7 @@
 
 /* One bit a dot, 1 black, rows of stride bytes, leftmost dot in the high bit. */
 struct image {
-	int width, height, stride;
+	int height, stride;
 	unsigned char *bits;
 };
 
