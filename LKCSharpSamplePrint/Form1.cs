@@ -260,11 +260,11 @@ namespace LKCSharpSamplePrint
 			checkBox1.Checked = false;
 			checkBox2.Checked = false;					
 			
-			if ((Result & 32L) == 32L)
+			if ((Result & LKPrint.LK_STS_PAPER_EMPTY) == LKPrint.LK_STS_PAPER_EMPTY)
 				checkBox1.Checked = true;
-			if ((Result & 16L) == 16L)
+			if ((Result & LKPrint.LK_STS_COVER_OPEN) == LKPrint.LK_STS_COVER_OPEN)
 				checkBox1.Checked = true;
-			if ((Result & 8L) == 8L)
+			if ((Result & LKPrint.LK_STS_BATTERY_LOW) == LKPrint.LK_STS_BATTERY_LOW)
 				checkBox2.Checked = true;
 			
 			if (Result != 0)
@@ -319,11 +319,11 @@ namespace LKCSharpSamplePrint
 			checkBox1.Checked = false;
 			checkBox2.Checked = false;					
 			
-			if ((Result & 32L) == 32L)
+			if ((Result & LKPrint.LK_STS_PAPER_EMPTY) == LKPrint.LK_STS_PAPER_EMPTY)
 				checkBox1.Checked = true;
-			if ((Result & 16L) == 16L)
+			if ((Result & LKPrint.LK_STS_COVER_OPEN) == LKPrint.LK_STS_COVER_OPEN)
 				checkBox1.Checked = true;
-			if ((Result & 8L) == 8L)
+			if ((Result & LKPrint.LK_STS_BATTERY_LOW) == LKPrint.LK_STS_BATTERY_LOW)
 				checkBox2.Checked = true;
 
 			if (Result != 0)
@@ -347,11 +347,11 @@ namespace LKCSharpSamplePrint
 			checkBox1.Checked = false;
 			checkBox2.Checked = false;					
 			
-			if ((Result & 32L) == 32L)
+			if ((Result & LKPrint.LK_STS_PAPER_EMPTY) == LKPrint.LK_STS_PAPER_EMPTY)
 				checkBox1.Checked = true;
-			if ((Result & 16L) == 16L)
+			if ((Result & LKPrint.LK_STS_COVER_OPEN) == LKPrint.LK_STS_COVER_OPEN)
 				checkBox1.Checked = true;
-			if ((Result & 8L) == 8L)
+			if ((Result & LKPrint.LK_STS_BATTERY_LOW) == LKPrint.LK_STS_BATTERY_LOW)
 				checkBox2.Checked = true;
 
 			if (Result != 0)
@@ -399,11 +399,11 @@ namespace LKCSharpSamplePrint
 			checkBox1.Checked = false;
 			checkBox2.Checked = false;					
 			
-			if ((Result & 32L) == 32L)
+			if ((Result & LKPrint.LK_STS_PAPER_EMPTY) == LKPrint.LK_STS_PAPER_EMPTY)
 				checkBox1.Checked = true;
-			if ((Result & 16L) == 16L)
+			if ((Result & LKPrint.LK_STS_COVER_OPEN) == LKPrint.LK_STS_COVER_OPEN)
 				checkBox1.Checked = true;
-			if ((Result & 8L) == 8L)
+			if ((Result & LKPrint.LK_STS_BATTERY_LOW) == LKPrint.LK_STS_BATTERY_LOW)
 				checkBox2.Checked = true;
 
 			if (Result != 0)
@@ -499,11 +499,11 @@ namespace LKCSharpSamplePrint
 			checkBox1.Checked = false;
 			checkBox2.Checked = false;						
 			
-			if ((Result & 32L) == 32L)
+			if ((Result & LKPrint.LK_STS_PAPER_EMPTY) == LKPrint.LK_STS_PAPER_EMPTY)
 				checkBox1.Checked = true;
-			if ((Result & 16L) == 16L)
+			if ((Result & LKPrint.LK_STS_COVER_OPEN) == LKPrint.LK_STS_COVER_OPEN)
 				checkBox1.Checked = true;
-			if ((Result & 8L) == 8L)
+			if ((Result & LKPrint.LK_STS_BATTERY_LOW) == LKPrint.LK_STS_BATTERY_LOW)
 				checkBox2.Checked = true;
 
 			if (Result != 0)
