@@ -298,7 +298,7 @@ namespace LKCSharpSamplePrint
 			LKPrint.PrintText("Lemons                                    $40.00\n", 0, 0, 0);				
 			LKPrint.PrintText("Drink                                     $50.00\n\n", 0, 0, 0);				
 			LKPrint.PrintText("Excluded tax                             $150.00\n", 0, 0, 0);				
-			LKPrint.PrintText("Tax(5%)                                    $7.50\n", 0, 128, 0);				
+			LKPrint.PrintText("Tax(5%)                                    $7.50\n", 0, LKPrint.LK_FNT_UNDERLINE, 0);				
 			LKPrint.PrintText("Total            $157.50\n\n", 0, 0, 16);				
 			LKPrint.PrintText("Payment                                  $200.00\n", 0, 0, 0);				
 			LKPrint.PrintText("Change                                    $42.50\n\n", 0, 0, 0);				
@@ -360,25 +360,25 @@ namespace LKCSharpSamplePrint
 			LKPrint.PrintNormal("-----start of barcode-----\n");			
 			
 			LKPrint.PrintNormal("3 of 9 barcode\n");										
-			LKPrint.PrintBarCode("1234567890", 109, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("1234567890", LKPrint.LK_BCS_Code39, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("Code 93 barcode\n");										
-			LKPrint.PrintBarCode("0123498765", 110, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("0123498765", LKPrint.LK_BCS_Code93, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("Interleaved 2 of 5 barcode\n");										
-			LKPrint.PrintBarCode("0987654321", 107, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("0987654321", LKPrint.LK_BCS_ITF, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("Code 128 A barcode\n");										
-			LKPrint.PrintBarCode("{ACODE 128", 111, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("{ACODE 128", LKPrint.LK_BCS_Code128, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("Code 128 B barcode\n");										
-			LKPrint.PrintBarCode("{BCode 128", 111, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("{BCode 128", LKPrint.LK_BCS_Code128, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("Code 128 C barcode\n");										
-			LKPrint.PrintBarCode("{C12345", 111, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("{C12345", LKPrint.LK_BCS_Code128, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("Codabar barcode\n");										
-			LKPrint.PrintBarCode("A1029384756A", 108, 40, 576, 1, 2);
+			LKPrint.PrintBarCode("A1029384756A", LKPrint.LK_BCS_Codabar, 40, 576, 1, 2);
 
 			LKPrint.PrintNormal("\n-----end of barcode-----\n\n");
 
