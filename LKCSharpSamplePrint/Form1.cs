@@ -550,9 +550,7 @@ namespace LKCSharpSamplePrint
 
         private void cboPort_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int cb_index = cboPort.SelectedIndex;
-
-            switch (cb_index)
+            switch (cboPort.SelectedIndex)
             {
                 case 10:  // TCP/IP interface
                     txtIP.Enabled = true;
