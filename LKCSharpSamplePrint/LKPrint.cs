@@ -644,12 +644,12 @@ namespace LKCSharpSamplePrint
         /// </summary>
         /// <param name="PdfData">Character string for printing</param>
         /// <param name="DataLength">Length of PdfData</param>
-        /// <param name="ModuleSize">Barcode size(dot)(1~10)</param>
-        /// <param name="ECLevel">Level of error correction(0~4)</param>
+        /// <param name="NumberOfColumns">0: Set automatically, Set 14~144</param>
+        /// <param name="CellWidth">Width of one dot. 1: 3dot, 2: 6dot 3: 9dot 4: 12dot , 5: 15dot, 6: 18dot 7: 21dot, 8: 24dot 9: 27dot, 10:30dot</param>
         /// <param name="Alignment">Align 0: Left, 1: Center, 2: Right</param>
         /// <returns>Success or fail</returns>
         [DllImport("LKESCAPI.dll", SetLastError = true, ExactSpelling = true)]
-        public static extern int PrintPDF417(string PdfData,int DataLength,int ModuleSize,int ECLevel,int Alignment);
+        public static extern int PrintPDF417(string PdfData,int DataLength,int NumberOfColumns,int CellWidth,int Alignment);
 
 
         /// <summary>
@@ -657,13 +657,13 @@ namespace LKCSharpSamplePrint
         /// </summary>
         /// <param name="Data">Character string for printing</param>
         /// <param name="DataLength">Length of Data</param>
-        /// <param name="NumberOfColumns">0: Set automatically, Set 14~144</param>
-        /// <param name="CellWidth">Width of one dot. 1: 3dot, 2: 6dot 3: 9dot 4: 12dot , 5: 15dot, 6: 18dot 7: 21dot, 8: 24dot 9: 27dot, 10:30dot</param>
+        /// <param name="ModuleSize">Barcode size(dot)(1~10)</param>
+        /// <param name="ECLevel">Level of error correction(0~4)</param>
         /// <param name="Alignment">Align 0: Left, 1: Center, 2: Right</param>
         /// <returns>Success or fail</returns>
         [DllImport("LKESCAPI.dll", SetLastError = true, ExactSpelling = true)]
 
-        public static extern int PrintQRCode(string Data, int DataLength, int NumberOfColumns, int CellWidth, int Alignment);
+        public static extern int PrintQRCode(string Data, int DataLength, int ModuleSize, int ECLevel, int Alignment);
 
 
         [DllImport("LKESCAPI.dll", SetLastError = true, ExactSpelling = true)]
